@@ -36,6 +36,11 @@ namespace WLangage.Runtime
             Environment.Terminate();
         }
 
+        public unsafe static void AddParam(Object oVal)
+        {
+            Module1.bfg->Ajoute(oVal);
+        }
+
         public unsafe static void PrepareAppel()
         {
             unsafe { Module1.dbk(Module1.bfg); }
@@ -87,6 +92,23 @@ namespace WLangage.Runtime
         internal unsafe IVMExterne* m_VM;
 
         internal unsafe CParamList* m_Parametres;
+
+        internal unsafe CommonParameters(IVMExterne* vm)
+        {
+            this.m_VM = vm;
+            this.m_Parametres = CParamList.pclCree();
+        }
+
+        protected unsafe void AddParameter(Object value)
+        {
+            this.m_Parametres->Ajoute(value);
+        }
+
+        unsafe void dez()
+        {
+            CParamList.Libere(this.m_Parametres);
+            this.m_Parametres = null;
+        }
 
         protected unsafe Object GetParameter(Int32 indice_parametre)
         {
@@ -159,6 +181,17 @@ namespace WLangage.Runtime
         internal unsafe ExecutionContext(IContexteExecution* contexte_execution)
         {
             this.m_ContexteExecution = contexte_execution;
+        }
+
+        public unsafe Parameters CreateParameters()
+        {
+            return new Parameters(Module1.bfx);
+        }
+
+        public unsafe Object ExecuteDelegate(void* delegue, Parameters parameters, Type type_retour)
+        {
+            this.m_ContexteExecution->ExecuteProcedure(delegue, parameters.m_Parametres);
+            return parameters.GetReturnValue(type_retour);
         }
     }
 
@@ -234,6 +267,20 @@ namespace WLangage.Runtime
             if(m_ContexteExecutionGlobal==null)
                 m_ContexteExecutionGlobal = new ExecutionContext(Module1.dbi(Module1.bfx));
             return m_ContexteExecutionGlobal;
+        }
+
+        unsafe static public AssemblyContext CreateAssemblyContext(String psVM, String psWDL, Int32 nLanguage)
+        {
+            if (Module1.bfx == null)
+                Module1.bfx = IVMExterne.pclCharge(psVM);
+            return new AssemblyContext(Module1.bfx->nChargeBibliotheque(psWDL, nLanguage));
+        }
+
+        unsafe static public Int32 Execute(String psVM, String psWDL, Int32 nLanguage, String psWDP)
+        {
+            if (Module1.bfx == null)
+                Module1.bfx = IVMExterne.pclCharge(psVM);
+            return Module1.bfx->nExecute(psWDL, nLanguage, psWDP);
         }
 
         unsafe static public void Terminate()

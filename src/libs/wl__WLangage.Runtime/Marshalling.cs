@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 
+using VM.Externe;
+
 class CModuleInit : IDisposable
 {
     public CModuleInit() { Module1.gInitModule() ; }
@@ -11,6 +13,8 @@ class CModuleInit : IDisposable
     }
 
     public static void CheckInit() { }
+
+    static CModuleInit() { }
 
     protected virtual void Dispose(bool disposing)
     {
@@ -29,6 +33,8 @@ class CModuleInit : IDisposable
 
 namespace WLangage.Runtime
 {
+    public delegate Object Factory(Instance instance);
+
     class Marshalling
     {
         private static Dictionary<Int64, Runtime.Factory> m_TableauFactoriesClasses;
@@ -53,6 +59,19 @@ namespace WLangage.Runtime
 
             m_TableauObjetsNET.Add(nHandle, new WeakReference(objet_NET));
             return nHandle;
+        }
+
+        public static unsafe Object GetParametre(CParamList* parametres, Int32 indice_parametre, IVMExterne* vm)
+        {
+            return parametres->GetValeur(indice_parametre);
+        }
+
+        public static unsafe Object GetValeurRetour(CParamList* parametres, Type type_retour, IVMExterne* vm)
+        {
+            Object oValeur = parametres->GetRetour();
+            if (oValeur == null || type_retour.IsInstanceOfType(oValeur))
+                return oValeur;
+            return Convert.ChangeType(oValeur, type_retour);
         }
     }
 }
