@@ -38,17 +38,17 @@ namespace WLangage.Runtime
 
         public unsafe static void AddParam(Object oVal)
         {
-            Module1.bfg->Ajoute(oVal);
+            Module1.gpclParametresAppel->Ajoute(oVal);
         }
 
         public unsafe static void PrepareAppel()
         {
-            unsafe { Module1.dbk(Module1.bfg); }
+            unsafe { Module1.VideListe(Module1.gpclParametresAppel); }
         }
 
         public unsafe static void TermineAppel()
         {
-            unsafe { Module1.dbk(Module1.bfg); }
+            unsafe { Module1.VideListe(Module1.gpclParametresAppel); }
         }
 
         unsafe private LiaisonInstance(int handle_contexte_assemblage, void* handle_objet_WL)
@@ -61,11 +61,11 @@ namespace WLangage.Runtime
         {
             unsafe
             {
-                if (Module1.bfx != null)
+                if (Module1.gpclVM != null)
                 {
-                    if (*(bool*)Module1.bfx == false)
+                    if (*(bool*)Module1.gpclVM == false)
                     {
-                        Module1.dbl(Module1.bfx, m_HandleContexte, m_HandleObjetWL);
+                        Module1.LibereObjet(Module1.gpclVM, m_HandleContexte, m_HandleObjetWL);
                     }
                 }
             }
@@ -104,7 +104,7 @@ namespace WLangage.Runtime
             this.m_Parametres->Ajoute(value);
         }
 
-        unsafe void dez()
+        unsafe void LibereParametres()
         {
             CParamList.Libere(this.m_Parametres);
             this.m_Parametres = null;
@@ -125,7 +125,7 @@ namespace WLangage.Runtime
         protected virtual void Dispose(bool disposing)
         {
             if (disposing)
-                dez();
+                LibereParametres();
         }
 
         public void Dispose()
@@ -185,7 +185,7 @@ namespace WLangage.Runtime
 
         public unsafe Parameters CreateParameters()
         {
-            return new Parameters(Module1.bfx);
+            return new Parameters(Module1.gpclVM);
         }
 
         public unsafe Object ExecuteDelegate(void* delegue, Parameters parameters, Type type_retour)
@@ -223,11 +223,11 @@ namespace WLangage.Runtime
         {
             unsafe
             {
-                if (Module1.bfx != null)
+                if (Module1.gpclVM != null)
                 {
-                    if (*(bool*)Module1.bfx == false)
+                    if (*(bool*)Module1.gpclVM == false)
                     {
-                        Module1.dbl(Module1.bfx, m_HandleContexte, m_HandleObjet);
+                        Module1.LibereObjet(Module1.gpclVM, m_HandleContexte, m_HandleObjet);
                     }
                 }
             }
@@ -265,27 +265,27 @@ namespace WLangage.Runtime
         unsafe static public ExecutionContext GetGlobalExecutionContext()
         {
             if(m_ContexteExecutionGlobal==null)
-                m_ContexteExecutionGlobal = new ExecutionContext(Module1.dbi(Module1.bfx));
+                m_ContexteExecutionGlobal = new ExecutionContext(Module1.pclGetContexteExecution(Module1.gpclVM));
             return m_ContexteExecutionGlobal;
         }
 
         unsafe static public AssemblyContext CreateAssemblyContext(String psVM, String psWDL, Int32 nLanguage)
         {
-            if (Module1.bfx == null)
-                Module1.bfx = IVMExterne.pclCharge(psVM);
-            return new AssemblyContext(Module1.bfx->nChargeBibliotheque(psWDL, nLanguage));
+            if (Module1.gpclVM == null)
+                Module1.gpclVM = IVMExterne.pclCharge(psVM);
+            return new AssemblyContext(Module1.gpclVM->nChargeBibliotheque(psWDL, nLanguage));
         }
 
         unsafe static public Int32 Execute(String psVM, String psWDL, Int32 nLanguage, String psWDP)
         {
-            if (Module1.bfx == null)
-                Module1.bfx = IVMExterne.pclCharge(psVM);
-            return Module1.bfx->nExecute(psWDL, nLanguage, psWDP);
+            if (Module1.gpclVM == null)
+                Module1.gpclVM = IVMExterne.pclCharge(psVM);
+            return Module1.gpclVM->nExecute(psWDL, nLanguage, psWDP);
         }
 
         unsafe static public void Terminate()
         {
-            Module1.dej(Module1.bfx);
+            Module1.TermineVM(Module1.gpclVM);
         }
     }
 }

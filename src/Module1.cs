@@ -4,46 +4,46 @@ using VM.Externe;
 
 unsafe class Module1
 {
-    public static IVMExterne* bfx;
+    public static IVMExterne* gpclVM;
 
-    public static CParamList* bfg;
+    public static CParamList* gpclParametresAppel;
 
     public static void gInitModule()
     {
-        bfg = CParamList.pclCree();
+        gpclParametresAppel = CParamList.pclCree();
     }
 
     public static void gTermModule()
     {
-        CParamList.Libere(bfg);
+        CParamList.Libere(gpclParametresAppel);
     }
 
-    public static void btt(UInt32 nErreur)
+    public static void xThrowWLError(UInt32 nErreur)
     {
         throw new NotSupportedException("Erreur WLangage " + nErreur);
     }
 
-    public static void dbk(CParamList* pclListe)
+    public static void VideListe(CParamList* pclListe)
     {
         pclListe->Vide();
     }
 
-    public static void dbl(IVMExterne* pclVM, Int32 nContexte, void* pObjet)
+    public static void LibereObjet(IVMExterne* pclVM, Int32 nContexte, void* pObjet)
     {
         pclVM->LibereObjet(nContexte, pObjet);
     }
 
-    public static IContexteExecution* dbi(IVMExterne* pclVM)
+    public static IContexteExecution* pclGetContexteExecution(IVMExterne* pclVM)
     {
         return pclVM->pclGetContexteExecution();
     }
 
-    public static void dej(IVMExterne* pclVM)
+    public static void TermineVM(IVMExterne* pclVM)
     {
         pclVM->Termine();
     }
 
-    public static void cyi(std.vector* pVecteur)
+    public static void DetruitVecteur(std.vector* pVecteur)
     {
         *pVecteur = default(std.vector);
     }

@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using VM.Externe;
 using Xunit;
 
-// The tests share the VM (Module1.bfx).
+// The tests share the VM (Module1.gpclVM).
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace WLangage.Runtime.Tests
@@ -46,18 +46,18 @@ namespace WLangage.Runtime.Tests
         [Fact]
         public void nInitWDLLoadsTheVMAndGivesEachLibraryItsHandle()
         {
-            Module1.bfx = null;
+            Module1.gpclVM = null;
             Int32 nPremier = nInitWDL();
-            Assert.True(Module1.bfx != null);
+            Assert.True(Module1.gpclVM != null);
             Assert.NotEqual(nPremier, nInitWDL());
         }
 
         [Fact]
         public void nRunWDLLoadsTheVMAndReturnsWhatTheRunReturned()
         {
-            Module1.bfx = null;
+            Module1.gpclVM = null;
             Assert.Equal(0, LiaisonInstance.nRunWDL("wd300vm", "Projet.wdl", 0, 1, "Projet.wdp"));
-            Assert.True(Module1.bfx != null);
+            Assert.True(Module1.gpclVM != null);
         }
 
         [Fact]
@@ -97,11 +97,11 @@ namespace WLangage.Runtime.Tests
             GlobalProcedure.Prepare();
             GlobalProcedure.AddParam(1);
             LiaisonInstance.AddParam("deux");
-            Assert.Equal(1, Module1.bfg->GetValeur(0));
-            Assert.Equal("deux", Module1.bfg->GetValeur(1));
+            Assert.Equal(1, Module1.gpclParametresAppel->GetValeur(0));
+            Assert.Equal("deux", Module1.gpclParametresAppel->GetValeur(1));
 
             LiaisonInstance.TermineAppel();
-            Assert.Throws<ArgumentOutOfRangeException>(() => Module1.bfg->GetValeur(0));
+            Assert.Throws<ArgumentOutOfRangeException>(() => Module1.gpclParametresAppel->GetValeur(0));
         }
 
         [Fact]
@@ -114,7 +114,7 @@ namespace WLangage.Runtime.Tests
 
             Environment.Terminate();
             new Instance(nContexte, &clObjet).Dispose();
-            Module1.bfx = null;
+            Module1.gpclVM = null;
             Assert.Equal(1, clObjet.nReferences);
         }
 
@@ -122,9 +122,9 @@ namespace WLangage.Runtime.Tests
         public void TermVMEndsTheVM()
         {
             nInitWDL();
-            IVMExterne* pclVM = Module1.bfx;
+            IVMExterne* pclVM = Module1.gpclVM;
             LiaisonInstance.TermVM();
-            Module1.bfx = null;
+            Module1.gpclVM = null;
             Assert.True(pclVM->bTermine);
         }
 
@@ -132,7 +132,7 @@ namespace WLangage.Runtime.Tests
         public void TheFirstUseOfEnvironmentSetsUpTheModule()
         {
             RuntimeHelpers.RunClassConstructor(typeof(Environment).TypeHandle);
-            Assert.True(Module1.bfg != null);
+            Assert.True(Module1.gpclParametresAppel != null);
         }
     }
 

@@ -10,7 +10,7 @@ namespace std
         [SpecialName]
         public static void Finalize(vector* value)
         {
-            Module1.cyi(value);
+            Module1.DetruitVecteur(value);
         }
     }
 }
