@@ -15,14 +15,11 @@ namespace WLangage.Runtime
 
         protected virtual Object GetDelegate(String sTypeDelegate)
         {
-            Object  oRetour = null;
-            Type type_delegue = null;
-
-            oRetour = this.GetDelegate() ;
+            Object oRetour = this.GetDelegate();
 
             if (oRetour == null)
             {
-                type_delegue = Type.GetType(sTypeDelegate, true);
+                Type type_delegue = Type.GetType(sTypeDelegate, true);
                 oRetour = System.Delegate.CreateDelegate(type_delegue, this, "fWLDelegate");
             }
 
@@ -33,8 +30,7 @@ namespace WLangage.Runtime
 
         public virtual Object GetDelegate()
         {
-            Object oRetour = null;
-            return oRetour;
+            return null;
         }
 
         public void CreateLink(IntPtr delegue)
@@ -45,14 +41,12 @@ namespace WLangage.Runtime
 
         protected Parameters CreateParameters()
         {
-            Parameters parametres = this.m_ContexteExecution.CreateParameters();
-            return parametres;
+            return this.m_ContexteExecution.CreateParameters();
         }
 
         protected unsafe Object Execute(Parameters parameters, Type p_return_type)
         {
-            Object oResult = m_ContexteExecution.ExecuteDelegate(m_Delegue.ToPointer(), parameters, p_return_type);
-            return oResult;
+            return m_ContexteExecution.ExecuteDelegate(m_Delegue.ToPointer(), parameters, p_return_type);
         }
     }
 

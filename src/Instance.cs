@@ -20,10 +20,7 @@ namespace WLangage.Runtime
 
         public unsafe static int nInitWDL(string psVM, string psWDL, int nFlags, int nLanguage)
         {
-            AssemblyContext contexte_assembly = null;
-            contexte_assembly = Environment.CreateAssemblyContext(psVM, psWDL, nLanguage);
-
-            return contexte_assembly.ContextHandle;
+            return Environment.CreateAssemblyContext(psVM, psWDL, nLanguage).ContextHandle;
         }
 
         public unsafe static int nRunWDL(string psVM, string psWDL, Int32 nFlags, Int32 nLanguage, string psWDP)
@@ -43,12 +40,12 @@ namespace WLangage.Runtime
 
         public unsafe static void PrepareAppel()
         {
-            unsafe { Module1.VideListe(Module1.gpclParametresAppel); }
+            Module1.VideListe(Module1.gpclParametresAppel);
         }
 
         public unsafe static void TermineAppel()
         {
-            unsafe { Module1.VideListe(Module1.gpclParametresAppel); }
+            Module1.VideListe(Module1.gpclParametresAppel);
         }
 
         unsafe private LiaisonInstance(int handle_contexte_assemblage, void* handle_objet_WL)
@@ -63,7 +60,7 @@ namespace WLangage.Runtime
             {
                 if (Module1.gpclVM != null)
                 {
-                    if (*(bool*)Module1.gpclVM == false)
+                    if (Module1.gpclVM->bTermine == false)
                     {
                         Module1.LibereObjet(Module1.gpclVM, m_HandleContexte, m_HandleObjetWL);
                     }
@@ -112,14 +109,12 @@ namespace WLangage.Runtime
 
         protected unsafe Object GetParameter(Int32 indice_parametre)
         {
-            Object oParametre = Marshalling.GetParametre(this.m_Parametres, indice_parametre, this.m_VM);
-            return oParametre;
+            return Marshalling.GetParametre(this.m_Parametres, indice_parametre, this.m_VM);
         }
 
         protected unsafe Object GetReturnValue(System.Type type_retour)
         {
-            Object oValeurRetour = Marshalling.GetValeurRetour(this.m_Parametres, type_retour, this.m_VM);
-            return oValeurRetour;
+            return Marshalling.GetValeurRetour(this.m_Parametres, type_retour, this.m_VM);
         }
 
         protected virtual void Dispose(bool disposing)
@@ -139,8 +134,7 @@ namespace WLangage.Runtime
     {
         public Object ConvertTo(Type type_retour)
         {
-            Object oValeurRetour = GetReturnValue(type_retour);
-            return oValeurRetour;
+            return GetReturnValue(type_retour);
         }
 
         internal unsafe GetValue(IVMExterne* vm) : base(vm) { }
@@ -225,7 +219,7 @@ namespace WLangage.Runtime
             {
                 if (Module1.gpclVM != null)
                 {
-                    if (*(bool*)Module1.gpclVM == false)
+                    if (Module1.gpclVM->bTermine == false)
                     {
                         Module1.LibereObjet(Module1.gpclVM, m_HandleContexte, m_HandleObjet);
                     }

@@ -18,17 +18,10 @@ public class WDObjet
 
 	public override bool Equals( object pclObject )
 	{
-		Type typeThis      = null ;
-		Type typeThat    = null ;
-		WDObjet wdOtherObj = null ;
-
 		bool retVal = false;
-		typeThis = GetType();
-		typeThat = pclObject?.GetType();
-		if( typeThis == typeThat )
+		if( GetType() == pclObject?.GetType() )
 		{
-			wdOtherObj = (WDObjet)pclObject;
-			retVal = opEgal( wdOtherObj );
+			retVal = opEgal( (WDObjet)pclObject );
 		}
 		return retVal;
     }
